@@ -26,7 +26,7 @@ public class world_generate : MonoBehaviour {
 	public void CreateBlocks(GameObject p, world ww){
 		// Integer Random.Range excludes the max, so i spans 0 to prefs.Count-1; an empty prefs
 		// list makes prefs[0] throw.
-		int i = Mathf.RoundToInt(Random.Range(0,prefs.Count));
+		int i = Random.Range(0,prefs.Count);
 
 		GameObject block = (GameObject)Instantiate(prefs[i],p.transform.position,p.transform.rotation);
 		block.transform.FindChild("block").transform.GetComponent<block_phys>().speed = ww.speed + speed;
@@ -46,7 +46,7 @@ public class world_generate : MonoBehaviour {
 			return;
 		}
 
-		Debug.Log("worldI:" + ( GetComponent<world_db>().Worlds.Count-1).ToString());
+		Debug.Log("worldI:" + ( GetComponent<world_db>().Worlds.Count-1));
 		if(worldi > GetComponent<world_db>().Worlds.Count-1){
 			worldi = 0;
 			blocks = 0;

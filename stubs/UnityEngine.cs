@@ -84,10 +84,6 @@ public static class Random {
 	public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
 }
 
-public static class Mathf {
-	public static int RoundToInt(float f) => (int)System.Math.Round(f);
-}
-
 public static class Time {
 	public static float time, deltaTime;
 }
