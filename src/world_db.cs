@@ -20,6 +20,6 @@ public class world_db : MonoBehaviour {
 				ww.speed = speeds[i];
 				ww.count_blocks = cc[i];
 				Worlds.Add(ww);
-		};
+		}
 	}
 }

@@ -29,10 +29,10 @@ public class world_generate : MonoBehaviour {
 		int i = Random.Range(0,prefs.Count);
 
 		GameObject block = (GameObject)Instantiate(prefs[i],p.transform.position,p.transform.rotation);
-		block.transform.FindChild("block").transform.GetComponent<block_phys>().speed = ww.speed + speed;
-		block.transform.FindChild("block2").transform.GetComponent<block_phys>().speed = ww.speed + speed;
-		block.transform.FindChild("block").transform.GetComponent<MeshRenderer>().material = ww.core_sprite;
-		block.transform.FindChild("block2").transform.GetComponent<MeshRenderer>().material = ww.core_sprite;
+		block.transform.FindChild("block").GetComponent<block_phys>().speed = ww.speed + speed;
+		block.transform.FindChild("block2").GetComponent<block_phys>().speed = ww.speed + speed;
+		block.transform.FindChild("block").GetComponent<MeshRenderer>().material = ww.core_sprite;
+		block.transform.FindChild("block2").GetComponent<MeshRenderer>().material = ww.core_sprite;
 
 
 	}
